@@ -1117,19 +1117,17 @@ namespace amadmansguidetohappiness
             // Keyboard Code Here
             currentState = GamePad.GetState(mPlayerOne);
             buttons = currentState.Buttons;
-            // When Start is pressed, exactly one of this branch and the next can match, depending
-            // on trial mode. Trial players go to the purchase prompt (mad2); full-game players go
-            // to pz3.
-            if ((buttons.Start == ButtonState.Pressed && Guide.IsTrialMode) || Keyboard.GetState().IsKeyDown(Keys.B))
+            // When Start or keyboard B is pressed, exactly one of this branch and the next can
+            // match, depending on trial mode. Trial players go to the purchase prompt (mad2);
+            // full-game players go to pz3.
+            if ((buttons.Start == ButtonState.Pressed || Keyboard.GetState().IsKeyDown(Keys.B)) && Guide.IsTrialMode)
             {
                 mCurrentScreen = ScreenState.mad2;
                 click.Play();
             }
             currentState = GamePad.GetState(mPlayerOne);
             buttons = currentState.Buttons;
-            // Keyboard B satisfies both conditions in the same frame. Because this check comes
-            // later, its assignment wins, so the keyboard always takes the full-game path to pz3.
-            if ((buttons.Start == ButtonState.Pressed && !Guide.IsTrialMode) || Keyboard.GetState().IsKeyDown(Keys.B))
+            if ((buttons.Start == ButtonState.Pressed || Keyboard.GetState().IsKeyDown(Keys.B)) && !Guide.IsTrialMode)
             {
                 mCurrentScreen = ScreenState.pz3;
                 click.Play();
