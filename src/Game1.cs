@@ -1760,14 +1760,16 @@ namespace amadmansguidetohappiness
 
         /// <summary>
         /// x1 to x5 form one timed sequence with a shared count, and nothing resets timer between
-        /// them. ps2 hands over timer at 0, so the cry plays at count 1 and x1 lasts 101 frames.
+        /// them. ps2 hands over timer at 0, so the heart song starts once, the cry plays at count 1
+        /// and x1 lasts 101 frames.
         /// </summary>
         private void Updatex1Screen()
         {
             prevPadState = padState;
             padState = GamePad.GetState(mPlayerOne);
 
-            MediaPlayer.Play(heart);
+            if (timer == 0)
+            { MediaPlayer.Play(heart); }
 
 
             timer = timer + 1;

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Threading;
 using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Media;
 using Xunit;
@@ -22,7 +23,12 @@ namespace amadmansguidetohappiness.Tests
             Assert.Equal("pzf8", Tap(Button.A));
             Assert.Equal(3, FramesUntil("ps2"));
             Assert.Equal("x1", Tap(Button.A));
-            Assert.Equal(new[] { 101, 139, 120, 120, 121 }, new[] { "x2", "x3", "x4", "x5", "pc2" }.Select(FramesUntil));
+            Frames(1);
+            TimeSpan heartAt = OnGame(() => MediaPlayer.PlayPosition);
+            Thread.Sleep(3000); // the song plays on while the game waits, and x1 must not restart it
+            Frames(1);
+            Assert.True(OnGame(() => MediaPlayer.PlayPosition) > heartAt);
+            Assert.Equal(new[] { 99, 139, 120, 120, 121 }, new[] { "x2", "x3", "x4", "x5", "pc2" }.Select(FramesUntil));
             Assert.True(Playing("heart"));
             Assert.Equal("pz2", Tap(Button.Start));
             Assert.Equal("ps3", Tap(Button.B));
