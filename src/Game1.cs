@@ -1760,7 +1760,7 @@ namespace amadmansguidetohappiness
 
         /// <summary>
         /// x1 to x5 form one timed sequence with a shared count, and nothing resets timer between
-        /// them. ps2 hands over timer at 0, so the heart song starts once, the cry plays at count 1
+        /// them. ps2 hands over timer at 0, so the heart song and the cry start once, at count 1,
         /// and x1 lasts 101 frames.
         /// </summary>
         private void Updatex1Screen()
@@ -1768,13 +1768,10 @@ namespace amadmansguidetohappiness
             prevPadState = padState;
             padState = GamePad.GetState(mPlayerOne);
 
-            if (timer == 0)
-            { MediaPlayer.Play(heart); }
-
 
             timer = timer + 1;
             if (timer == 1)
-            { cry.Play(); }
+            { MediaPlayer.Play(heart); cry.Play(); }
             if (timer > 100)
             { mCurrentScreen = ScreenState.x2; }
         }
