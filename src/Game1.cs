@@ -2169,280 +2169,280 @@ namespace amadmansguidetohappiness
         {
             // Every scene is drawn at the top-left corner at native size with a White tint, which
             // means no colour change. The images therefore need to be 1280x720 to fill the screen.
-            spriteBatch.Draw(mControllerDetectScreenBackground, Microsoft.Xna.Framework.Vector2.Zero, Color.White);
+            spriteBatch.Draw(mControllerDetectScreenBackground, Vector2.Zero, Color.White);
 
         }
 
         private void Drawps1Screen()
         {
-            spriteBatch.Draw(mps1ScreenBackground, Microsoft.Xna.Framework.Vector2.Zero, Color.White);
+            spriteBatch.Draw(mps1ScreenBackground, Vector2.Zero, Color.White);
         }
         private void Drawps2Screen()
         {
-            spriteBatch.Draw(mps2ScreenBackground, Microsoft.Xna.Framework.Vector2.Zero, Color.White);
+            spriteBatch.Draw(mps2ScreenBackground, Vector2.Zero, Color.White);
 
         }
         private void Drawps3Screen()
         {
-            spriteBatch.Draw(mps3ScreenBackground, Microsoft.Xna.Framework.Vector2.Zero, Color.White);
+            spriteBatch.Draw(mps3ScreenBackground, Vector2.Zero, Color.White);
 
         }
         private void Drawps4Screen()
         {
-            spriteBatch.Draw(mps4ScreenBackground, Microsoft.Xna.Framework.Vector2.Zero, Color.White);
+            spriteBatch.Draw(mps4ScreenBackground, Vector2.Zero, Color.White);
 
         }
         private void Drawps5Screen()
         {
-            spriteBatch.Draw(mps5ScreenBackground, Microsoft.Xna.Framework.Vector2.Zero, Color.White);
+            spriteBatch.Draw(mps5ScreenBackground, Vector2.Zero, Color.White);
 
         }
         private void Drawps5bScreen()
         {
-            spriteBatch.Draw(mps5bScreenBackground, Microsoft.Xna.Framework.Vector2.Zero, Color.White);
+            spriteBatch.Draw(mps5bScreenBackground, Vector2.Zero, Color.White);
 
         }
         private void Drawps6Screen()
         {
-            spriteBatch.Draw(mps6ScreenBackground, Microsoft.Xna.Framework.Vector2.Zero, Color.White);
+            spriteBatch.Draw(mps6ScreenBackground, Vector2.Zero, Color.White);
 
         }
         private void Drawps7Screen()
         {
-            spriteBatch.Draw(mps7ScreenBackground, Microsoft.Xna.Framework.Vector2.Zero, Color.White);
+            spriteBatch.Draw(mps7ScreenBackground, Vector2.Zero, Color.White);
 
         }
         private void Drawps8Screen()
         {
-            spriteBatch.Draw(mps8ScreenBackground, Microsoft.Xna.Framework.Vector2.Zero, Color.White);
+            spriteBatch.Draw(mps8ScreenBackground, Vector2.Zero, Color.White);
 
         }
         private void Drawps9Screen()
         {
-            spriteBatch.Draw(mps9ScreenBackground, Microsoft.Xna.Framework.Vector2.Zero, Color.White);
+            spriteBatch.Draw(mps9ScreenBackground, Vector2.Zero, Color.White);
 
         }
         private void Drawps10Screen()
         {
-            spriteBatch.Draw(mps10ScreenBackground, Microsoft.Xna.Framework.Vector2.Zero, Color.White);
+            spriteBatch.Draw(mps10ScreenBackground, Vector2.Zero, Color.White);
 
         }
         private void Drawps11Screen()
         {
-            spriteBatch.Draw(mps11ScreenBackground, Microsoft.Xna.Framework.Vector2.Zero, Color.White);
+            spriteBatch.Draw(mps11ScreenBackground, Vector2.Zero, Color.White);
 
         }
         private void Drawps12Screen()
         {
-            spriteBatch.Draw(mps12ScreenBackground, Microsoft.Xna.Framework.Vector2.Zero, Color.White);
+            spriteBatch.Draw(mps12ScreenBackground, Vector2.Zero, Color.White);
 
         }
         private void Drawps13Screen()
         {
-            spriteBatch.Draw(mps13ScreenBackground, Microsoft.Xna.Framework.Vector2.Zero, Color.White);
+            spriteBatch.Draw(mps13ScreenBackground, Vector2.Zero, Color.White);
 
         }
         private void Drawps14Screen()
         {
-            spriteBatch.Draw(mps14ScreenBackground, Microsoft.Xna.Framework.Vector2.Zero, Color.White);
+            spriteBatch.Draw(mps14ScreenBackground, Vector2.Zero, Color.White);
 
         }
         private void Drawpc1Screen()
         {
-            spriteBatch.Draw(mpc1ScreenBackground, Microsoft.Xna.Framework.Vector2.Zero, Color.White);
+            spriteBatch.Draw(mpc1ScreenBackground, Vector2.Zero, Color.White);
 
         }
         private void Drawpc2Screen()
         {
-            spriteBatch.Draw(mpc2ScreenBackground, Microsoft.Xna.Framework.Vector2.Zero, Color.White);
+            spriteBatch.Draw(mpc2ScreenBackground, Vector2.Zero, Color.White);
 
         }
         private void Drawpc3Screen()
         {
-            spriteBatch.Draw(mpc3ScreenBackground, Microsoft.Xna.Framework.Vector2.Zero, Color.White);
+            spriteBatch.Draw(mpc3ScreenBackground, Vector2.Zero, Color.White);
 
         }
         private void Drawpc4Screen()
         {
-            spriteBatch.Draw(mpc4ScreenBackground, Microsoft.Xna.Framework.Vector2.Zero, Color.White);
+            spriteBatch.Draw(mpc4ScreenBackground, Vector2.Zero, Color.White);
 
         }
         private void Drawpc5Screen()
         {
-            spriteBatch.Draw(mpc5ScreenBackground, Microsoft.Xna.Framework.Vector2.Zero, Color.White);
+            spriteBatch.Draw(mpc5ScreenBackground, Vector2.Zero, Color.White);
 
         }
         private void Drawpc6Screen()
         {
-            spriteBatch.Draw(mpc6ScreenBackground, Microsoft.Xna.Framework.Vector2.Zero, Color.White);
+            spriteBatch.Draw(mpc6ScreenBackground, Vector2.Zero, Color.White);
 
         }
         private void Drawpc7Screen()
         {
-            spriteBatch.Draw(mpc7ScreenBackground, Microsoft.Xna.Framework.Vector2.Zero, Color.White);
+            spriteBatch.Draw(mpc7ScreenBackground, Vector2.Zero, Color.White);
 
         }
         private void Drawpz1Screen()
         {
-            spriteBatch.Draw(mpz1ScreenBackground, Microsoft.Xna.Framework.Vector2.Zero, Color.White);
+            spriteBatch.Draw(mpz1ScreenBackground, Vector2.Zero, Color.White);
 
         }
         private void Drawpz2Screen()
         {
-            spriteBatch.Draw(mpz2ScreenBackground, Microsoft.Xna.Framework.Vector2.Zero, Color.White);
+            spriteBatch.Draw(mpz2ScreenBackground, Vector2.Zero, Color.White);
 
         }
         private void Drawpz3Screen()
         {
-            spriteBatch.Draw(mpz3ScreenBackground, Microsoft.Xna.Framework.Vector2.Zero, Color.White);
+            spriteBatch.Draw(mpz3ScreenBackground, Vector2.Zero, Color.White);
 
         }
         private void Drawpz4Screen()
         {
-            spriteBatch.Draw(mpz4ScreenBackground, Microsoft.Xna.Framework.Vector2.Zero, Color.White);
+            spriteBatch.Draw(mpz4ScreenBackground, Vector2.Zero, Color.White);
 
         }
         private void Drawpz5Screen()
         {
-            spriteBatch.Draw(mpz5ScreenBackground, Microsoft.Xna.Framework.Vector2.Zero, Color.White);
+            spriteBatch.Draw(mpz5ScreenBackground, Vector2.Zero, Color.White);
 
         }
         private void Drawpz5bScreen()
         {
-            spriteBatch.Draw(mpz5bScreenBackground, Microsoft.Xna.Framework.Vector2.Zero, Color.White);
+            spriteBatch.Draw(mpz5bScreenBackground, Vector2.Zero, Color.White);
 
         }
         private void Drawpz5cScreen()
         {
-            spriteBatch.Draw(mpz5cScreenBackground, Microsoft.Xna.Framework.Vector2.Zero, Color.White);
+            spriteBatch.Draw(mpz5cScreenBackground, Vector2.Zero, Color.White);
 
         }
         private void Drawpz6Screen()
         {
-            spriteBatch.Draw(mpz6ScreenBackground, Microsoft.Xna.Framework.Vector2.Zero, Color.White);
+            spriteBatch.Draw(mpz6ScreenBackground, Vector2.Zero, Color.White);
 
         }
         private void DrawendScreen()
         {
-            spriteBatch.Draw(mendScreenBackground, Microsoft.Xna.Framework.Vector2.Zero, Color.White);
+            spriteBatch.Draw(mendScreenBackground, Vector2.Zero, Color.White);
 
         }
         private void DrawmadScreen()
         {
-            spriteBatch.Draw(mmadScreenBackground, Microsoft.Xna.Framework.Vector2.Zero, Color.White);
+            spriteBatch.Draw(mmadScreenBackground, Vector2.Zero, Color.White);
 
         }
         private void Drawmad2Screen()
         {
-            spriteBatch.Draw(mmad2ScreenBackground, Microsoft.Xna.Framework.Vector2.Zero, Color.White);
+            spriteBatch.Draw(mmad2ScreenBackground, Vector2.Zero, Color.White);
 
         }
         private void DrawaScreen()
         {
-            spriteBatch.Draw(maScreenBackground, Microsoft.Xna.Framework.Vector2.Zero, Color.White);
+            spriteBatch.Draw(maScreenBackground, Vector2.Zero, Color.White);
 
         }
         private void DrawstartScreen()
         {
-            spriteBatch.Draw(mstartScreenBackground, Microsoft.Xna.Framework.Vector2.Zero, Color.White);
+            spriteBatch.Draw(mstartScreenBackground, Vector2.Zero, Color.White);
         }
         private void Drawstart2Screen()
         {
-            spriteBatch.Draw(mstart2ScreenBackground, Microsoft.Xna.Framework.Vector2.Zero, Color.White);
+            spriteBatch.Draw(mstart2ScreenBackground, Vector2.Zero, Color.White);
         }
         private void DrawcreditsScreen()
         {
-            spriteBatch.Draw(mcreditsScreenBackground, Microsoft.Xna.Framework.Vector2.Zero, Color.White);
+            spriteBatch.Draw(mcreditsScreenBackground, Vector2.Zero, Color.White);
 
         }
         private void Drawx1Screen()
         {
-            spriteBatch.Draw(mx1ScreenBackground, Microsoft.Xna.Framework.Vector2.Zero, Color.White);
+            spriteBatch.Draw(mx1ScreenBackground, Vector2.Zero, Color.White);
 
         }
         private void Drawx2Screen()
         {
-            spriteBatch.Draw(mx2ScreenBackground, Microsoft.Xna.Framework.Vector2.Zero, Color.White);
+            spriteBatch.Draw(mx2ScreenBackground, Vector2.Zero, Color.White);
 
         }
         private void Drawx3Screen()
         {
-            spriteBatch.Draw(mx3ScreenBackground, Microsoft.Xna.Framework.Vector2.Zero, Color.White);
+            spriteBatch.Draw(mx3ScreenBackground, Vector2.Zero, Color.White);
 
         }
         private void Drawx4Screen()
         {
-            spriteBatch.Draw(mx4ScreenBackground, Microsoft.Xna.Framework.Vector2.Zero, Color.White);
+            spriteBatch.Draw(mx4ScreenBackground, Vector2.Zero, Color.White);
 
         }
         private void Drawx5Screen()
         {
-            spriteBatch.Draw(mx5ScreenBackground, Microsoft.Xna.Framework.Vector2.Zero, Color.White);
+            spriteBatch.Draw(mx5ScreenBackground, Vector2.Zero, Color.White);
 
         }
         private void Drawx6Screen()
         {
-            spriteBatch.Draw(mx6ScreenBackground, Microsoft.Xna.Framework.Vector2.Zero, Color.White);
+            spriteBatch.Draw(mx6ScreenBackground, Vector2.Zero, Color.White);
         }
         private void Drawx7Screen()
         {
-            spriteBatch.Draw(mx7ScreenBackground, Microsoft.Xna.Framework.Vector2.Zero, Color.White);
+            spriteBatch.Draw(mx7ScreenBackground, Vector2.Zero, Color.White);
         }
         private void Drawx8Screen()
         {
-            spriteBatch.Draw(mx8ScreenBackground, Microsoft.Xna.Framework.Vector2.Zero, Color.White);
+            spriteBatch.Draw(mx8ScreenBackground, Vector2.Zero, Color.White);
         }
         private void Drawx9Screen()
         {
-            spriteBatch.Draw(mx9ScreenBackground, Microsoft.Xna.Framework.Vector2.Zero, Color.White);
+            spriteBatch.Draw(mx9ScreenBackground, Vector2.Zero, Color.White);
         }
         private void Drawx10Screen()
         {
-            spriteBatch.Draw(mx10ScreenBackground, Microsoft.Xna.Framework.Vector2.Zero, Color.White);
+            spriteBatch.Draw(mx10ScreenBackground, Vector2.Zero, Color.White);
         }
         private void Drawx11Screen()
         {
-            spriteBatch.Draw(mx11ScreenBackground, Microsoft.Xna.Framework.Vector2.Zero, Color.White);
+            spriteBatch.Draw(mx11ScreenBackground, Vector2.Zero, Color.White);
         }
         private void Drawx12Screen()
         {
-            spriteBatch.Draw(mx12ScreenBackground, Microsoft.Xna.Framework.Vector2.Zero, Color.White);
+            spriteBatch.Draw(mx12ScreenBackground, Vector2.Zero, Color.White);
         }
 
         private void Drawpzf1Screen()
         {
-            spriteBatch.Draw(mpzf1ScreenBackground, Microsoft.Xna.Framework.Vector2.Zero, Color.White);
+            spriteBatch.Draw(mpzf1ScreenBackground, Vector2.Zero, Color.White);
         }
         private void Drawpzf2Screen()
         {
-            spriteBatch.Draw(mpzf2ScreenBackground, Microsoft.Xna.Framework.Vector2.Zero, Color.White);
+            spriteBatch.Draw(mpzf2ScreenBackground, Vector2.Zero, Color.White);
 
         }
         private void Drawpzf3Screen()
         {
-            spriteBatch.Draw(mpzf3ScreenBackground, Microsoft.Xna.Framework.Vector2.Zero, Color.White);
+            spriteBatch.Draw(mpzf3ScreenBackground, Vector2.Zero, Color.White);
         }
         private void Drawpzf4Screen()
         {
-            spriteBatch.Draw(mpzf4ScreenBackground, Microsoft.Xna.Framework.Vector2.Zero, Color.White);
+            spriteBatch.Draw(mpzf4ScreenBackground, Vector2.Zero, Color.White);
 
         }
         private void Drawpzf5Screen()
         {
-            spriteBatch.Draw(mpzf5ScreenBackground, Microsoft.Xna.Framework.Vector2.Zero, Color.White);
+            spriteBatch.Draw(mpzf5ScreenBackground, Vector2.Zero, Color.White);
         }
         private void Drawpzf6Screen()
         {
-            spriteBatch.Draw(mpzf6ScreenBackground, Microsoft.Xna.Framework.Vector2.Zero, Color.White);
+            spriteBatch.Draw(mpzf6ScreenBackground, Vector2.Zero, Color.White);
 
         }
         private void Drawpzf7Screen()
         {
-            spriteBatch.Draw(mpzf7ScreenBackground, Microsoft.Xna.Framework.Vector2.Zero, Color.White);
+            spriteBatch.Draw(mpzf7ScreenBackground, Vector2.Zero, Color.White);
         }
         private void Drawpzf8Screen()
         {
-            spriteBatch.Draw(mpzf8ScreenBackground, Microsoft.Xna.Framework.Vector2.Zero, Color.White);
+            spriteBatch.Draw(mpzf8ScreenBackground, Vector2.Zero, Color.White);
         }
 
     }
