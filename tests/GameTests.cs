@@ -12,7 +12,7 @@ namespace amadmansguidetohappiness.Tests
     [Collection("game")]
     public class GameTests
     {
-        [Fact] // J13
+        [Fact]
         public void BackAsksToExitOnTheScenesThatCheckIt()
         {
             string checking = "start start2 ps1 ps2 ps3 ps4 ps5 ps5b ps6 ps7 ps8 ps9 ps10 ps11 ps12 ps13 ps14 " +
@@ -27,7 +27,7 @@ namespace amadmansguidetohappiness.Tests
             }
         }
 
-        [Fact] // J14
+        [Fact]
         public void EachSceneDrawsItsOwnTextureOverTheWholeWindow()
         {
             MethodInfo draw = typeof(Game1).GetMethod("Draw", BindingFlags.NonPublic | BindingFlags.Instance);

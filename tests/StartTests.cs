@@ -10,7 +10,7 @@ namespace amadmansguidetohappiness.Tests
     [Collection("game")]
     public class StartTests
     {
-        [Fact] // J1
+        [Fact]
         public void GameOpensA1280x720WindowAndMovesToStartWithTheIntroMusic()
         {
             Assert.Equal("start", FirstScreen);
@@ -19,7 +19,7 @@ namespace amadmansguidetohappiness.Tests
             Assert.Equal(new Point(1280, 720), OnGame(() => SharedGame.Window.ClientBounds.Size));
         }
 
-        [Fact] // J2
+        [Fact]
         public void StartOnAPadPicksThatPadAndKeyboardAPicksPadOne()
         {
             Begin("start");
@@ -34,7 +34,7 @@ namespace amadmansguidetohappiness.Tests
             Assert.Equal(PlayerIndex.One, Get("mPlayerOne"));
         }
 
-        [Fact] // J3, J4
+        [Fact]
         public void IntroPausesTheMusicAndChapterCardsMoveOnByStartOrKeyboardB()
         {
             Begin("a");

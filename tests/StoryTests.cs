@@ -13,7 +13,7 @@ namespace amadmansguidetohappiness.Tests
     [Collection("game")]
     public class StoryTests
     {
-        [Fact] // J4 to J9, J12
+        [Fact]
         public void TheWholeStoryByTheRightButtons()
         {
             Begin("start2");
@@ -76,7 +76,7 @@ namespace amadmansguidetohappiness.Tests
             Assert.Equal("start", Tap(Button.B));
         }
 
-        [Fact] // J6, J7
+        [Fact]
         public void AWrongPuzzleButtonPlaysHeartAndEndsOnTheFailureScreen()
         {
             Begin("pz4");
@@ -105,7 +105,7 @@ namespace amadmansguidetohappiness.Tests
             "pzf2 B ps3, pzf3 A pzf6, pzf3 B pzf6, pzf3 X pzf6, pzf3 Y ps5, pzf4 A pzf6, pzf4 X pz5c, " +
             "pzf5 B pzf6, pzf5 X pzf6, pzf5 Y pzf6, pzf5 A ps7";
 
-        [Fact] // J5, J6, J7, J12
+        [Fact]
         public void BackButtonsWrongButtonsAndWaysBack()
         {
             foreach (string press in OtherPresses.Split(", "))
@@ -119,7 +119,7 @@ namespace amadmansguidetohappiness.Tests
             }
         }
 
-        [Fact] // J8, J9
+        [Fact]
         public void TriggerAndKeyboardScenesAndAStartHeldFromBeforeX8()
         {
             Begin("x7");

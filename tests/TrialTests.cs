@@ -9,7 +9,7 @@ namespace amadmansguidetohappiness.Tests
     [Collection("game")]
     public class TrialTests
     {
-        [Fact] // J10
+        [Fact]
         public void StartOrKeyboardBAtPc4LeadsATrialToThePurchasePromptAndTheFullGameToPz3()
         {
             bool trial = Guide.IsTrialMode;
@@ -26,7 +26,7 @@ namespace amadmansguidetohappiness.Tests
             finally { Guide.IsTrialMode = trial; }
         }
 
-        [Fact] // J11
+        [Fact]
         public void PurchasePromptAsksTheMarketplaceOnlyForAGamerAllowedToBuy()
         {
             Begin("mad2");
